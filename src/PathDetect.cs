@@ -14,21 +14,21 @@ namespace GalGameTranslationShell
         /// </summary>
         public static void DetectAGTH(ref string agthPath) //! 检测AGTH是否存在
         {
-            // Program.Path ends with a backslash, so the relative folder is appended directly.
-            if (File.Exists(Program.Path + @"AGTH\agth.exe"))
-                agthPath = Program.Path + @"AGTH\agth.exe";
+            // Program.Path ends with a separator, so the relative folder is appended directly.
+            if (File.Exists(Program.Path + Path.Combine("AGTH", "agth.exe")))
+                agthPath = Program.Path + Path.Combine("AGTH", "agth.exe");
         }
 
         public static void DetectC2tran(ref string C2tranPath) //! 检测Cp2Tran是否存在
         {
-            if (File.Exists(Program.Path + @"c2tran\Cp2Tran.exe"))
-                C2tranPath = Program.Path + @"c2tran\Cp2Tran.exe";
+            if (File.Exists(Program.Path + Path.Combine("c2tran", "Cp2Tran.exe")))
+                C2tranPath = Program.Path + Path.Combine("c2tran", "Cp2Tran.exe");
         }
 
         public static void DetectJBeijingV6(ref string JBeijingV6Path) //! 检测jBeijingV6是否存在
         {
-            if (File.Exists(Program.Path + @"jBeijingV6\JCTchs.exe"))
-                JBeijingV6Path = Program.Path + @"jBeijingV6\JCTchs.exe";
+            if (File.Exists(Program.Path + Path.Combine("jBeijingV6", "JCTchs.exe")))
+                JBeijingV6Path = Program.Path + Path.Combine("jBeijingV6", "JCTchs.exe");
         }
     }
 }

@@ -10,8 +10,8 @@ namespace GalGameTranslationShell
 
         static Program()
         {
-            int index = Application.ExecutablePath.LastIndexOf('\\') + 1;
-            // Keeps the trailing backslash, so callers append relative paths without a separator.
+            int index = Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
+            // Keeps the trailing separator, so callers append relative paths without one.
             Path = Application.ExecutablePath.Substring(0, index);
         }
 

@@ -21,7 +21,7 @@ namespace GalGameTranslationShell
         static string curSkin;
         static SkinManager()
         {
-            path = Program.Path + @"Skins\";
+            path = Program.Path + "Skins" + Path.DirectorySeparatorChar;
             // An empty family name leaves the choice of font to the system; only the size is fixed
             // here.
             se.TitleFont = new System.Drawing.Font("", 8);
@@ -38,12 +38,11 @@ namespace GalGameTranslationShell
         {
             List<string> names = new List<string>();
 
-            foreach (var item in Directory.GetFiles(path))
+            // Only ".ssk" files, each by its whole name before the extension, so "a.b.ssk" lists
+            // as "a.b".
+            foreach (var item in Directory.GetFiles(path, "*.ssk"))
             {
-                // Keeps only the text before the first dot, so "a.b.ssk" lists as "a", and every
-                // file in the folder is listed whatever its extension.
-                string[] strs = item.Split('\\');
-                names.Add(strs[strs.Length - 1].Split('.')[0]);
+                names.Add(Path.GetFileNameWithoutExtension(item));
             }
 
             return names.ToArray();
@@ -59,8 +58,7 @@ namespace GalGameTranslationShell
         //设置皮肤
         public static void SetSkin(string skinName)
         {
-            // Only names of ".ssk" files under the Skins folder resolve, so a listed name from
-            // another extension points at a file that does not exist.
+            // A listed name is a ".ssk" file under the Skins folder.
             se.SkinFile = path + skinName + ".ssk";
             se.Active = true;
             curSkin = skinName;

@@ -78,8 +78,9 @@ namespace GalGameTranslationShell
             // without a save step. Binding SelectedIndex also fires the layout handler.
             cmbBackgroundImageLayout.DataBindings.Add("SelectedIndex", DataMgr.DataBox, "BgiLayout", false, DataSourceUpdateMode.OnPropertyChanged);
             nudGrbAlpha.DataBindings.Add("Value", DataMgr.DataBox, "Alpha", false, DataSourceUpdateMode.OnPropertyChanged);
-            // The size comes from DataBox and is stored again in frmMain_FormClosed.
-            this.Size = DataMgr.DataBox.FrmSize;
+            // The size comes from DataBox and is stored again in frmMain_FormClosed; a first start
+            // has none stored and keeps the designed size.
+            if (!DataMgr.DataBox.FrmSize.IsEmpty) this.Size = DataMgr.DataBox.FrmSize;
 
             txtAGTHPath.DataBindings.Add("Text", DataMgr.DataBox, "AGTH", false, DataSourceUpdateMode.OnPropertyChanged);
 
@@ -248,9 +249,9 @@ namespace GalGameTranslationShell
             // The special code goes in as typed, before the game path. The path is quoted so
             // spaces in it stay one argument.
             agth.StartInfo.Arguments += " " + txtSpCode.Text + " \"" + txtGamePath.Text + '"';
-            // The working directory is the game's folder, cut at the last backslash: C:\g\a.exe
+            // The working directory is the game's folder, cut at the last separator: C:\g\a.exe
             // gives C:\g.
-            agth.StartInfo.WorkingDirectory = txtGamePath.Text.Substring(0, txtGamePath.Text.LastIndexOf('\\'));
+            agth.StartInfo.WorkingDirectory = txtGamePath.Text.Substring(0, txtGamePath.Text.LastIndexOf(Path.DirectorySeparatorChar));
             agth.Start();
 
             Process c2tran = new Process();
@@ -312,10 +313,11 @@ namespace GalGameTranslationShell
         /// </summary>
         public void LoadBackgroundImage()
         {
-            // Loads the saved background only when the file exists; otherwise the form keeps none.
-            if (File.Exists("bgi"))
+            // Loads the saved background beside the exe only when the file exists; otherwise the
+            // form keeps none.
+            if (File.Exists(Program.Path + "bgi"))
             {
-                FileStream fs = File.Open("bgi", FileMode.Open);
+                FileStream fs = File.Open(Program.Path + "bgi", FileMode.Open);
                 BackgroundImage = Image.FromStream(fs);
                 fs.Close();
             }
