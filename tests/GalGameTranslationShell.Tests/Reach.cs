@@ -17,7 +17,8 @@ namespace GalGameTranslationShell.Tests
 
     /// <summary>
     /// The test host runs from the SDK's folder: the program's folder and data file are pointed at
-    /// the tests' own folder before the program reads them.
+    /// the tests' own folder before the program reads them, and the program runs from another
+    /// working folder than its own.
     /// </summary>
     public class ProgramFolder
     {
@@ -25,6 +26,7 @@ namespace GalGameTranslationShell.Tests
         {
             Reach.Set(typeof(Program), "Path", Folder);
             Reach.Set(typeof(DataMgr), "FILE_NANE", Folder + "GalGameTranslationShell.DAT");
+            Directory.SetCurrentDirectory(Path.GetTempPath());
         }
 
         public static string Folder
@@ -42,7 +44,8 @@ namespace GalGameTranslationShell.Tests
 
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
+            Type type = target as Type ?? target.GetType();
+            return (T)type.GetField(name, Any).GetValue(target is Type ? null : target);
         }
 
         public static void Set(Type type, string name, object value)
