@@ -131,6 +131,8 @@ namespace GalGameTranslationShell
             // frmSelectSkin
             // 
             AcceptButton = btnOK;
+            AutoScaleDimensions = new SizeF(6F, 12F);
+            AutoScaleMode = AutoScaleMode.Font;
             CancelButton = btnCancel;
             ClientSize = new Size(224, 217);
             Controls.Add(lstSkins);
