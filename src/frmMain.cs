@@ -267,8 +267,9 @@ namespace GalGameTranslationShell
             jbv6.StartInfo.FileName = txtJBV6Path.Text;
             jbv6.Start();
             // The form hides before WaitForExit blocks the UI thread, and it only shows again once
-            // AGTH exits.
+            // AGTH exits. DoEvents hands the hiding to the window system before the UI thread blocks.
             Hide();
+            Application.DoEvents();
             agth.WaitForExit();
             // Kill throws on a process that has already ended, so each helper is checked first.
             if(!c2tran.HasExited)c2tran.Kill();
