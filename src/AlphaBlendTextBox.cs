@@ -29,6 +29,7 @@ namespace GalGameTranslationShell
             set
             {
                 backAlpha = value;
+                // The colour already set takes the new alpha.
                 BackColor = BackColor;
             }
         }
