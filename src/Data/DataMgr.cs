@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace GalGameTranslationShell.Data
@@ -38,9 +39,16 @@ namespace GalGameTranslationShell.Data
                 BinaryFormatter formatter = new BinaryFormatter();
                 using (FileStream fileStream = new FileStream(FILE_NANE, FileMode.OpenOrCreate, FileAccess.Read))
                 {
-                    // A file that cannot be read or cast to DataBox throws here, inside the static
-                    // constructor, so every later use of DataMgr fails.
-                    DataBox = (DataBox)formatter.Deserialize(fileStream);
+                    // A file cut short or garbled, e.g. by an interrupted save, is replaced by new
+                    // settings, which the save at exit writes over it.
+                    try
+                    {
+                        DataBox = (DataBox)formatter.Deserialize(fileStream);
+                    }
+                    catch (SerializationException)
+                    {
+                        DataBox = new DataBox();
+                    }
                 }
             }
             else DataBox = new DataBox();

@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using GalGameTranslationShell.Data;
 using Xunit;
@@ -23,6 +25,24 @@ namespace GalGameTranslationShell.Tests
                 Assert.True(Reach.Field<CheckBox>(form, "chkKF").Checked);
                 Assert.Equal(3, Reach.Field<NumericUpDown>(form, "nudKF1").Value);
                 Assert.Equal(4, Reach.Field<NumericUpDown>(form, "nudGrbAlpha").Value);
+            }
+        }
+
+        [Fact]
+        public void StartGoesOnWithNewSettingsWhenTheDataFileIsCutShort()
+        {
+            string file = ProgramFolder.Folder + "GalGameTranslationShell.DAT";
+            File.WriteAllBytes(file, new byte[] { 0, 1, 0, 0 });
+            ProcessStartInfo start = new ProcessStartInfo("mono", "GalGameTranslationShell.exe");
+            start.WorkingDirectory = ProgramFolder.Folder;
+            start.UseShellExecute = false;
+            using (Process program = Process.Start(start))
+            {
+                // A start that fails ends the program at once; one that goes on shows the window.
+                bool ended = program.WaitForExit(5000);
+                if (!ended) program.Kill();
+                File.Delete(file);
+                Assert.False(ended);
             }
         }
     }
