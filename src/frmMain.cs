@@ -274,6 +274,7 @@ namespace GalGameTranslationShell
             // Kill throws on a process that has already ended, so each helper is checked first.
             if(!c2tran.HasExited)c2tran.Kill();
             if(!jbv6.HasExited)jbv6.Kill();
+            agth.Dispose(); c2tran.Dispose(); jbv6.Dispose();
             Show();
 
         }
@@ -315,11 +316,12 @@ namespace GalGameTranslationShell
         public void LoadBackgroundImage()
         {
             // Loads the saved background beside the exe only when the file exists; otherwise the
-            // form keeps none.
+            // form keeps none. The image is copied, as one read from a stream needs the stream
+            // open for as long as it is drawn.
             if (File.Exists(Program.Path + "bgi"))
             {
                 FileStream fs = File.Open(Program.Path + "bgi", FileMode.Open);
-                BackgroundImage = Image.FromStream(fs);
+                using (Image img = Image.FromStream(fs)) BackgroundImage = new Bitmap(img);
                 fs.Close();
             }
 
@@ -334,9 +336,10 @@ namespace GalGameTranslationShell
             if (ofd_img.ShowDialog() == DialogResult.OK)
             {
                 // The image is read from the chosen file before the copy overwrites any earlier
-                // "bgi".
+                // "bgi"; the saved "bgi" itself chosen again is kept as it is.
                 Image img = Image.FromFile(ofd_img.FileName);
-                File.Copy(ofd_img.FileName, Program.Path + "bgi", true);
+                if (Path.GetFullPath(ofd_img.FileName) != Path.GetFullPath(Program.Path + "bgi"))
+                    File.Copy(ofd_img.FileName, Program.Path + "bgi", true);
                 SkinManager.RestSkin();
                 SkinManager.SaveSkin();
                 BackgroundImage = img;
