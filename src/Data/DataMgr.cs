@@ -15,7 +15,7 @@ namespace GalGameTranslationShell.Data
         /// <summary>
         /// 数据文件存储名
         /// </summary>
-        static readonly string FILE_NANE;
+        static readonly string FILE_NAME;
 
         /// <summary>
         /// 静态构造方法,核心是反序列化数据文件
@@ -31,13 +31,13 @@ namespace GalGameTranslationShell.Data
             int extensionIndex = programName.LastIndexOf('.') + 1;
             // Keeps the dot, so "Shell.exe" in "C:\App\" becomes "C:\App\Shell.DAT"; a name with
             // no dot just gets "DAT" appended.
-            FILE_NANE = programPath.Substring(0, programPathIndex) + programName.Substring(0, extensionIndex) + "DAT";
+            FILE_NAME = programPath.Substring(0, programPathIndex) + programName.Substring(0, extensionIndex) + "DAT";
 
             //判断数据文件是否存在,若不存在此次为加载第一次运行程序则为新建,否则进行反序列化回复数据结构
-            if (File.Exists(FILE_NANE))
+            if (File.Exists(FILE_NAME))
             {
                 BinaryFormatter formatter = new BinaryFormatter();
-                using (FileStream fileStream = new FileStream(FILE_NANE, FileMode.OpenOrCreate, FileAccess.Read))
+                using (FileStream fileStream = new FileStream(FILE_NAME, FileMode.OpenOrCreate, FileAccess.Read))
                 {
                     // A file cut short or garbled, e.g. by an interrupted save, is replaced by new
                     // settings, which the save at exit writes over it.
@@ -71,7 +71,7 @@ namespace GalGameTranslationShell.Data
             BinaryFormatter formatter = new BinaryFormatter();
             // FileMode.Create truncates any existing file, so the saved data always replaces the
             // old data completely.
-            using(FileStream fileStream = new FileStream(FILE_NANE,FileMode.Create,FileAccess.Write))
+            using(FileStream fileStream = new FileStream(FILE_NAME,FileMode.Create,FileAccess.Write))
             {
                 formatter.Serialize(fileStream, DataBox);
             }

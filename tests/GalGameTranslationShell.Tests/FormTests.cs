@@ -71,7 +71,7 @@ namespace GalGameTranslationShell.Tests
                 form.Close();
             }
             Reach.Call(typeof(DataMgr), "Application_ApplicationExit", null, null);
-            string file = Reach.Field<string>(typeof(DataMgr), "FILE_NANE");
+            string file = Reach.Field<string>(typeof(DataMgr), "FILE_NAME");
             DataBox saved;
             using (FileStream stream = File.OpenRead(file))
                 saved = (DataBox)new BinaryFormatter().Deserialize(stream);

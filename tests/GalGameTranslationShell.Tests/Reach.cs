@@ -25,7 +25,7 @@ namespace GalGameTranslationShell.Tests
         public ProgramFolder()
         {
             Reach.Set(typeof(Program), "Path", Folder);
-            Reach.Set(typeof(DataMgr), "FILE_NANE", Folder + "GalGameTranslationShell.DAT");
+            Reach.Set(typeof(DataMgr), "FILE_NAME", Folder + "GalGameTranslationShell.DAT");
             Directory.SetCurrentDirectory(Path.GetTempPath());
         }
 
