@@ -49,7 +49,7 @@ namespace GalGameTranslationShell
         }
 
         //取消皮肤
-        public static void RestSkin()
+        public static void ResetSkin()
         {
             se.Active = false;
             curSkin = String.Empty;

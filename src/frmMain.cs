@@ -340,7 +340,7 @@ namespace GalGameTranslationShell
                 Image img = Image.FromFile(ofd_img.FileName);
                 if (Path.GetFullPath(ofd_img.FileName) != Path.GetFullPath(Program.Path + "bgi"))
                     File.Copy(ofd_img.FileName, Program.Path + "bgi", true);
-                SkinManager.RestSkin();
+                SkinManager.ResetSkin();
                 SkinManager.SaveSkin();
                 BackgroundImage = img;
             }

@@ -48,7 +48,7 @@ namespace GalGameTranslationShell
         private void frmSelectSkin_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (DialogResult == DialogResult.OK) return;
-            if (String.IsNullOrEmpty(SkinManager.PrvSkin)) SkinManager.RestSkin();
+            if (String.IsNullOrEmpty(SkinManager.PrvSkin)) SkinManager.ResetSkin();
             else SkinManager.SetSkin(SkinManager.PrvSkin);
             mainForm.LoadBackgroundImage();
         }
@@ -64,7 +64,7 @@ namespace GalGameTranslationShell
         {
             if (lstSkins.SelectedIndex == 0)
             {
-                SkinManager.RestSkin();
+                SkinManager.ResetSkin();
                 mainForm.LoadBackgroundImage();
             }
             else
