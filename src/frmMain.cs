@@ -222,8 +222,7 @@ namespace GalGameTranslationShell
         /// <param name="e">参数</param>
         private void btnRun_Click(object sender, EventArgs e)
         {
-            // ChkTxtNotNull returns true when any path box is empty.
-            if (ChkTxtNotNull())
+            if (ChkTxtEmpty())
             {
                 MessageBox.Show("这么急做什么? 没看见还有空的框框吗,设置好再点我");
                 return;
@@ -282,7 +281,7 @@ namespace GalGameTranslationShell
         /// 检查主文本框是否为空
         /// </summary>
         /// <returns>是否为空</returns>
-        private bool ChkTxtNotNull()
+        private bool ChkTxtEmpty()
         {
             // True if any of the four path boxes is empty.
             if (txtAGTHPath.Text.Length == 0 ||

@@ -60,9 +60,9 @@ namespace GalGameTranslationShell.Tests
             using (frmMain form = new frmMain())
             {
                 form.Show();
-                Assert.True((bool)Reach.Call(form, "ChkTxtNotNull"));
+                Assert.True((bool)Reach.Call(form, "ChkTxtEmpty"));
                 Reach.Field<TextBox>(form, "txtGamePath").Text = Dir + "gone.exe";
-                Assert.False((bool)Reach.Call(form, "ChkTxtNotNull"));
+                Assert.False((bool)Reach.Call(form, "ChkTxtEmpty"));
                 Assert.False((bool)Reach.Call(form, "ChkFileExists"));
                 Reach.Field<TextBox>(form, "txtGamePath").Text = Dir + "tool";
                 Assert.True((bool)Reach.Call(form, "ChkFileExists"));
