@@ -20,7 +20,7 @@ namespace GalGameTranslationShell
         /// Win32 ShowWindow, used to change the c2tran window's show state by its handle.
         /// </summary>
         [DllImport("user32.dll")]
-        private static extern int ShowWindow(IntPtr a, int b);
+        private static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
 
         #region Private Field
         private IContainer components = null;
