@@ -411,8 +411,7 @@ namespace GalGameTranslationShell
         {
             // The spinner runs 0 to 10 and each step adds 25 alpha, so 0 gives 0, the default 5
             // gives 125 and 10 gives 250. The form's RGB is kept and only the alpha changes.
-            int alpah = (int)nudGrbAlpha.Value * 25;
-            Color back = Color.FromArgb(alpah, this.BackColor);
+            Color back = Color.FromArgb((int)nudGrbAlpha.Value * 25, this.BackColor);
             grbAGTH.BackColor = back;
             grbPath.BackColor = back;
             grbRun.BackColor = back;
